@@ -24,8 +24,7 @@ namespace LoLSensor
 
 		private static void fileAddWatcher_Added(FileSystemEventArgs args)
 		{
-			var fullPath = args.FullPath;
-			OverallGameStateLogger.AddMessage("LoL Replay Added '" + fullPath + "'");
+			OverallGameStateLogger.AddMessage("LoL Replay Added '" + args.FullPath + "'");
 		}
 
 		public void DoTick()
